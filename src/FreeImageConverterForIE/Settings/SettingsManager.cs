@@ -11,7 +11,7 @@ namespace FreeImageConverterForIE
             get
             {
                 String dir = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
-                    + "\\" + c_strSettingsFolderName;
+                    + Path.DirectorySeparatorChar + c_strSettingsFolderName;
                 return dir;
             }
         }
@@ -20,7 +20,7 @@ namespace FreeImageConverterForIE
         {
             get
             {
-                return SettingsDirPath + "\\" + c_strSettingsFileName;
+                return SettingsDirPath + Path.DirectorySeparatorChar + c_strSettingsFileName;
             }
         }
         
