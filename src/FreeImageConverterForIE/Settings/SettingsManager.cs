@@ -10,9 +10,8 @@ namespace FreeImageConverterForIE
         {
             get
             {
-                String dir = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
+                return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
                     + Path.DirectorySeparatorChar + c_strSettingsFolderName;
-                return dir;
             }
         }
         
